@@ -14,7 +14,7 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject;
-		public Transform transform;
+		public Transform transform => gameObject.transform;
 
 		public T GetComponent<T> () where T : Component => gameObject.GetComponent<T> ();
 	}
@@ -39,7 +39,7 @@ namespace UnityEngine
 
 		public T AddComponent<T> () where T : Component, new()
 		{
-			T component = new T { gameObject = this, name = name, transform = transform };
+			T component = new T { gameObject = this, name = name };
 			components.Add (component);
 			return component;
 		}
