@@ -102,8 +102,8 @@ namespace UnityEngine.Advertisements
 
 		public static void Show (string placementId = "video", ShowOptions options = null)
 		{
-			Console.WriteLine ("Unity Ads " + placementId + (options == null ? "" : ", result Finished"));
-			options?.resultCallback (ShowResult.Finished);
+			Console.WriteLine ("Unity Ads " + placementId + (options?.resultCallback == null ? "" : ", result Finished"));
+			options?.resultCallback?.Invoke (ShowResult.Finished);
 		}
 	}
 }
