@@ -1,4 +1,3 @@
-// Does the engine's part: builds the menu scene, starts the scripts, runs frames, taps buttons.
 using System;
 using UnityEngine;
 using UnityEngine.UI;

@@ -77,6 +77,7 @@ public class AdNetwork : MonoBehaviour
 
 	public void HandleAdmobInterstitialOnAdClosed (object sender, System.EventArgs args)
 	{
+		admobInterstitial.Destroy ();
 		LoadAdmobInterstitial ();
 	}
 

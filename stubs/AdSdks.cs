@@ -39,6 +39,7 @@ namespace GoogleMobileAds.Api
 
 		public void LoadAd (AdRequest request) => loaded = true;
 		public bool IsLoaded () => loaded;
+		public void Destroy () => Console.WriteLine ("AdMob interstitial destroyed");
 
 		// The player closes it at once.
 		public void Show ()
@@ -95,7 +96,6 @@ namespace UnityEngine.Advertisements
 
 	public static class Advertisement
 	{
-		// Only a test sets it to false.
 		public static bool ready = true;
 
 		public static bool IsReady (string placementId = null) => ready;

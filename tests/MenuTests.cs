@@ -80,7 +80,7 @@ public class MenuTests
 		Advertisement.ready = false;
 		AdNetwork.ShowUnityAdvertisement (true);
 		AdNetwork.ShowUnityAdvertisement (false);
-		Assert.Equal ("AdMob banner YOUR_ADMOB_BANNER_AD_UNIT_ID at Top\nAdMob interstitial\nAdMob interstitial\n"
+		Assert.Equal ("AdMob banner YOUR_ADMOB_BANNER_AD_UNIT_ID at Top\nAdMob interstitial\nAdMob interstitial destroyed\nAdMob interstitial\nAdMob interstitial destroyed\n"
 			+ "Chartboost interstitial at HomeScreen\nAdColony video YOUR_ADCOLONY_ZONE_ID\n"
 			+ "Unity Ads rewardedVideo, result Finished\nUnity Ads video\n", output.ToString ());
 	}
