@@ -2,12 +2,10 @@ using UnityEngine;
 using UnityEngine.UI;
 using GoogleMobileAds.Api;
 
-/// <summary>
-/// Static so the static Show methods can reach the AdMob interstitial.
-/// </summary>
 public class AdNetwork : MonoBehaviour
 {
 
+	// Static so the static Show methods can reach the AdMob interstitial.
 	static InterstitialAd admobInterstitial;
 
 	void Start ()
