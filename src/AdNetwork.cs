@@ -98,11 +98,11 @@ public class AdNetwork : MonoBehaviour
 
 	void ConfigureAdcolony ()
 	{
-		string appID = "version:1.0,store:google";
-		string appName = "YOUR_ADCOLONY_APP_ID";
+		string appVersion = "version:1.0,store:google";
+		string appId = "YOUR_ADCOLONY_APP_ID";
 		string zoneId = "YOUR_ADCOLONY_ZONE_ID";
 		string[] allZoneIds = { zoneId };
-		AdColony.Configure (appID, appName, allZoneIds);
+		AdColony.Configure (appVersion, appId, allZoneIds);
 		AdColony.OnVideoFinished = HandleAdcolonyVideoReward;
 	}
 
